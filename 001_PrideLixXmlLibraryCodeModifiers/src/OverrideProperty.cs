@@ -32,9 +32,8 @@ namespace PrideLix.XmlLibrary.CodeModifiers
                 }
 
                 PropertyTypeCollection properties = Options.Property;
-                // Only the first entry with a qualified-name prefix equal to the class name is
-                // considered.
-                PropertyType propOption = properties.Find(x => x.QualifiedName.StartsWith(type.Name)); ;
+                // Skip the class unless an entry's qualified name begins with "Class.".
+                PropertyType propOption = properties.Find(x => x.QualifiedName.StartsWith(type.Name + ".")); ;
                 //Find Properties that needs to be Overrided
 
                 if (propOption != null)
@@ -44,7 +43,8 @@ namespace PrideLix.XmlLibrary.CodeModifiers
                         if (member is CodeMemberProperty)
                         {
                             CodeMemberProperty prop = member as CodeMemberProperty;
-                            if (propOption.QualifiedName.EndsWith(prop.Name) || propOption.QualifiedName.EndsWith("*"))
+                            // Any entry that names "Class.Property" exactly, or "Class.*", applies.
+                            if (properties.Exists(x => x.QualifiedName == type.Name + "." + prop.Name || x.QualifiedName == type.Name + ".*"))
                             {
                                 // This replaces every existing attribute, so any other flags such
                                 // as Final or New are cleared.

@@ -35,9 +35,8 @@ namespace PrideLix.XmlLibrary.CodeModifiers
                 }
 
                 PropertyTypeCollection properties = Options.Property;
-                // Only the first entry whose qualified name begins with the class name is used for
-                // this class, e.g. "Order.Id" also matches class "Ord".
-                PropertyType propOption =  properties.Find(x => x.QualifiedName.StartsWith(type.Name)); ;
+                // Skip the class unless an entry's qualified name begins with "Class.".
+                PropertyType propOption =  properties.Find(x => x.QualifiedName.StartsWith(type.Name + ".")); ;
                 //Find Properties that needs to be virtual
 
 
@@ -53,9 +52,8 @@ namespace PrideLix.XmlLibrary.CodeModifiers
                         if (member is CodeMemberProperty)
                         {
                             CodeMemberProperty prop = member as CodeMemberProperty;
-                            // The match is by suffix, so "Order.Id" applies to any property whose
-                            // name "Order.Id" ends with; a trailing "*" applies to every property.
-                            if (propOption.QualifiedName.EndsWith(prop.Name) || propOption.QualifiedName.EndsWith("*"))
+                            // Any entry that names "Class.Property" exactly, or "Class.*", applies.
+                            if (properties.Exists(x => x.QualifiedName == type.Name + "." + prop.Name || x.QualifiedName == type.Name + ".*"))
                             {
                                 // Replacing the attributes drops Final, which CodeDom generators
                                 // emit as virtual.
