@@ -36,7 +36,7 @@ namespace PrideLix.XmlLibrary.CodeModifiers
 
                 PropertyTypeCollection properties = Options.Property;
                 // Skip the class unless an entry's qualified name begins with "Class.".
-                PropertyType propOption =  properties.Find(x => x.QualifiedName.StartsWith(type.Name + ".")); ;
+                PropertyType propOption = properties.Find(x => x.QualifiedName.StartsWith(type.Name + "."));
                 //Find Properties that needs to be virtual
 
 
